@@ -1,0 +1,24 @@
+using System;
+
+namespace Legend.Win.DeviceHandling.Plugins.OciusWindowless
+{
+    /// <summary>
+    /// Approved payment data. Card dates and issue number stay strings, and only TranDate is a
+    /// DateTime.
+    /// </summary>
+    public class PaymentSuccessfullEventArgs: EventArgs
+    {
+        public int Status { get; set; }
+        public decimal Amount { get; set; }
+        public string ExpiryDate { get; set; }
+        public string IssueNo { get; set; }
+        public string  CardStartDate { get; set; }
+        public DateTime TranDate { get; set; }
+        public string AuthCode { get; set; }
+        public string CaptureMethod { get; set; }
+        public string CustomerVerificationMethod { get; set; }
+        public string TerminalId { get; set; }
+        public string TranId { get; set; }
+        public string CardScheme { get; set; }
+    }
+}
