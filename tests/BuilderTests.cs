@@ -29,6 +29,16 @@ namespace Legend.Win.DeviceHandling.Plugins.Tests
         }
 
         [Fact]
+        public void GetTillDrawerLoadsDriverLibrary()
+        {
+            Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+
+            var drawer = APGUSBTillDrawerBuilder.GetTillDrawer();
+
+            Assert.Equal("Legend.Win.DeviceHandling.Plugins.APGUSBTillDrawer", drawer.GetType().Assembly.GetName().Name);
+        }
+
+        [Fact]
         public void BuildersReportMissingDriverLibrary()
         {
             InEmptyFolder(folder =>
