@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Legend.Win.DeviceHandling.Plugins.APGUSBTillDrawer;
+using Legend.Win.DeviceHandling.Plugins.OciusWindowless;
 
 namespace Legend.Win.DeviceHandling.Plugins.Example
 {
@@ -18,6 +20,21 @@ namespace Legend.Win.DeviceHandling.Plugins.Example
             Console.WriteLine("Drawer opened: " + drawer.OpenDrawer());
             Console.WriteLine(drawer.GetDisplayString());
             drawer.CleanUp();
+
+            var amount = decimal.Parse(args[0], CultureInfo.InvariantCulture);
+            var payments = OciusWindowlessBuilder.GetOciusWindowless();
+            payments.OnPaymentProgress += e => Console.WriteLine("Payment progress: " + e.Message);
+            payments.OnPaymentSuccessfull += e => Console.WriteLine("Payment successful: " + e.Amount + ", transaction " + e.TranId + " at " + e.TranDate);
+            payments.OnPaymentRefused += e => Console.WriteLine("Payment refused: " + e.Amount + ", " + e.RefusedMessage);
+            payments.OnPaymentError += e => Console.WriteLine("Payment error: " + e.Error);
+            payments.OnPaymentCancelled += e => Console.WriteLine("Payment cancelled: " + e.Message);
+            payments.Initialize("ocius.log", "127.0.0.1", 8000, "", Directory.GetCurrentDirectory(), "receipt.txt");
+            Console.WriteLine("Logged in: " + payments.Login("till1", "secret", ""));
+            payments.CollectPayment("merchant1", "SALE-1", amount, false);
+            payments.CollectPayment("merchant1", "REFUND-1", amount, true);
+            payments.CancelPayment();
+            Console.WriteLine("Logged out: " + payments.Logout());
+            payments.Close();
         }
     }
 }

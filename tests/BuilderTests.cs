@@ -39,6 +39,17 @@ namespace Legend.Win.DeviceHandling.Plugins.Tests
         }
 
         [Fact]
+        public void GetOciusWindowlessLoadsNewDriverEachCall()
+        {
+            Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+
+            var payments = OciusWindowlessBuilder.GetOciusWindowless();
+
+            Assert.Equal("Legend.Win.DeviceHandling.Plugins.OciusWindowless", payments.GetType().Assembly.GetName().Name);
+            Assert.NotSame(payments, OciusWindowlessBuilder.GetOciusWindowless());
+        }
+
+        [Fact]
         public void BuildersReportMissingDriverLibrary()
         {
             InEmptyFolder(folder =>
