@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using Legend.Win.DeviceHandling.Plugins.APGUSBTillDrawer;
 using Legend.Win.DeviceHandling.Plugins.OciusWindowless;
+using Legend.Win.DeviceHandling.Plugins.Paxton;
 
 namespace Legend.Win.DeviceHandling.Plugins.Example
 {
@@ -35,6 +36,19 @@ namespace Legend.Win.DeviceHandling.Plugins.Example
             payments.CancelPayment();
             Console.WriteLine("Logged out: " + payments.Logout());
             payments.Close();
+
+            var cardNo = int.Parse(args[1], CultureInfo.InvariantCulture);
+            var gates = PaxtonBuilder.GetPaxton();
+            gates.OnPaxtonCardSwipped += (sender, e) =>
+            {
+                Console.WriteLine("Card " + e.CardNo + " swiped at gate " + e.GateNo);
+                Console.WriteLine("Gate opened: " + gates.OpenGate(e.GateNo, 5));
+            };
+            gates.Connect("localhost", 8080, "till1", "secret", "paxton.log");
+            gates.MonitorGate(1);
+            ((PaxtonStandIn)gates).Swipe(cardNo, 1);
+            ((PaxtonStandIn)gates).Swipe(cardNo, 2);
+            gates.CleanUp();
         }
     }
 }

@@ -50,6 +50,16 @@ namespace Legend.Win.DeviceHandling.Plugins.Tests
         }
 
         [Fact]
+        public void GetPaxtonLoadsDriverLibrary()
+        {
+            Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+
+            var gates = PaxtonBuilder.GetPaxton();
+
+            Assert.Equal("Legend.Win.DeviceHandling.Plugins.Paxton", gates.GetType().Assembly.GetName().Name);
+        }
+
+        [Fact]
         public void BuildersReportMissingDriverLibrary()
         {
             InEmptyFolder(folder =>
